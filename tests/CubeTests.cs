@@ -22,23 +22,24 @@ public class CubeTests
 			Host.Run(scripts, 1, start: false);
 			return output.ToString().Split('\n').Where(line => line.StartsWith("step")).ToArray();
 		}
-		void WaitsForTheCounter()
+		// Runs the still frames, then the frame that turns; returns how many frames stood still.
+		int WaitsForTheCounter()
 		{
 			string[] steps;
-			for (int frame = 1; (steps = Frame()).Length == 0; frame++)
+			int still = 0;
+			for (; (steps = Frame()).Length == 0; still++)
 			{
-				Assert.True(frame <= limit + 1, "the counter did not fire");
+				Assert.True(still < limit + 1, "the counter did not fire");
 				Assert.Equal(Quaternion.identity, transform.rotation);
 			}
 			Assert.StartsWith("step1", steps[0]);
 			Assert.Equal(0, transform.eulerAngles.x, 0.001);
 			Assert.Equal(2, transform.eulerAngles.y, 0.001);
 			Assert.Equal(0, transform.eulerAngles.z, 0.001);
+			return still;
 		}
 
-		for (int frame = 1; frame <= limit + 1; frame++)
-			Assert.Empty(Frame());
-		WaitsForTheCounter();
+		Assert.Equal(limit + 1, WaitsForTheCounter());
 
 		var order = new List<string> { "step1" };
 		int frames = 0;
