@@ -108,7 +108,7 @@ public class cube5 : MonoBehaviour
 					two = true;
 					one = false;
 				}
-				Debug.Log(("step1 - spin left"));
+				Debug.Log("step1 - spin left");
 			}
 
 
@@ -125,7 +125,7 @@ public class cube5 : MonoBehaviour
 					three = true;
 					two = false;
 				}
-				Debug.Log(("step2 - spin up"));
+				Debug.Log("step2 - spin up");
 			}
 
 
@@ -142,7 +142,7 @@ public class cube5 : MonoBehaviour
 					four = true;
 					three = false;
 				}
-				Debug.Log(("step3 - spin right"));
+				Debug.Log("step3 - spin right");
 			}
 
 			if (four)
@@ -160,7 +160,7 @@ public class cube5 : MonoBehaviour
 					five = true;
 					four = false;
 				}
-				Debug.Log(("step4 - spin down"));
+				Debug.Log("step4 - spin down");
 			}
 
 			if (five)
@@ -176,7 +176,7 @@ public class cube5 : MonoBehaviour
 					six = true;
 					five = false;
 				}
-				Debug.Log(("step5 - spin right"));
+				Debug.Log("step5 - spin right");
 			}
 
 			if (six)
@@ -192,7 +192,7 @@ public class cube5 : MonoBehaviour
 					reset = true;
 					six = false;
 				}
-				Debug.Log(("step6 - spin up"));
+				Debug.Log("step6 - spin up");
 			}
 		}
 	}

@@ -102,7 +102,7 @@ public class cube7 : MonoBehaviour
 					two = true;
 					one = false;
 				}
-				Debug.Log(("step1 - spin left"));
+				Debug.Log("step1 - spin left");
 			}
 
 
@@ -119,7 +119,7 @@ public class cube7 : MonoBehaviour
 					three = true;
 					two = false;
 				}
-				Debug.Log(("step2 - spin up"));
+				Debug.Log("step2 - spin up");
 			}
 
 
@@ -136,7 +136,7 @@ public class cube7 : MonoBehaviour
 					four = true;
 					three = false;
 				}
-				Debug.Log(("step3 - spin right"));
+				Debug.Log("step3 - spin right");
 			}
 
 			if (four)
@@ -154,7 +154,7 @@ public class cube7 : MonoBehaviour
 					five = true;
 					four = false;
 				}
-				Debug.Log(("step4 - spin down"));
+				Debug.Log("step4 - spin down");
 			}
 
 			if (five)
@@ -170,7 +170,7 @@ public class cube7 : MonoBehaviour
 					six = true;
 					five = false;
 				}
-				Debug.Log(("step5 - spin right"));
+				Debug.Log("step5 - spin right");
 			}
 
 			if (six)
@@ -186,7 +186,7 @@ public class cube7 : MonoBehaviour
 					reset = true;
 					six = false;
 				}
-				Debug.Log(("step6 - spin up"));
+				Debug.Log("step6 - spin up");
 			}
 		}
 	}

@@ -101,7 +101,7 @@ public class cube9 : MonoBehaviour
 					two = true;
 					one = false;
 				}
-				Debug.Log(("step1 - spin left"));
+				Debug.Log("step1 - spin left");
 			}
 
 
@@ -118,7 +118,7 @@ public class cube9 : MonoBehaviour
 					three = true;
 					two = false;
 				}
-				Debug.Log(("step2 - spin up"));
+				Debug.Log("step2 - spin up");
 			}
 
 
@@ -135,7 +135,7 @@ public class cube9 : MonoBehaviour
 					four = true;
 					three = false;
 				}
-				Debug.Log(("step3 - spin right"));
+				Debug.Log("step3 - spin right");
 			}
 
 			if (four)
@@ -152,7 +152,7 @@ public class cube9 : MonoBehaviour
 					five = true;
 					four = false;
 				}
-				Debug.Log(("step4 - spin down"));
+				Debug.Log("step4 - spin down");
 			}
 
 			if (five)
@@ -168,7 +168,7 @@ public class cube9 : MonoBehaviour
 					six = true;
 					five = false;
 				}
-				Debug.Log(("step5 - spin right"));
+				Debug.Log("step5 - spin right");
 			}
 
 			if (six)
@@ -184,7 +184,7 @@ public class cube9 : MonoBehaviour
 					reset = true;
 					six = false;
 				}
-				Debug.Log(("step6 - spin up"));
+				Debug.Log("step6 - spin up");
 			}
 		}
 	}
