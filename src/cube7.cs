@@ -92,9 +92,8 @@ public class cube7 : MonoBehaviour
 				// Each frame closes about deltaTime of the remaining gap, roughly 1.7% at 60 fps.
 				// The targets are approached but never reached exactly.
 				cube.transform.localScale = Vector3.Lerp(cube.transform.localScale, oneDimensions, Time.deltaTime);
-				var lerpX = Mathf.Lerp(cube.transform.position.z, -2.482915f, Time.deltaTime);
 				var newPosition = cube.transform.position;
-				newPosition.z = lerpX;
+				newPosition.z = Mathf.Lerp(cube.transform.position.z, -2.482915f, Time.deltaTime);
 				cube.transform.position = newPosition;
 				// At 2 degrees a frame from identity, this takes about 45 frames.
 				if (cube.transform.eulerAngles.y >= 90)
@@ -110,10 +109,9 @@ public class cube7 : MonoBehaviour
 			{
 				cube.transform.Rotate(new Vector3(0, 0, rotationDeg) * 20);
 				cube.transform.localScale = Vector3.Lerp(cube.transform.localScale, twoDimensions, Time.deltaTime);
-				var lerpY = Mathf.Lerp(cube.transform.position.z, -6, Time.deltaTime);
-				var newPositionY = cube.transform.position;
-				newPositionY.z = lerpY;
-				cube.transform.position = newPositionY;
+				var newPosition = cube.transform.position;
+				newPosition.z = Mathf.Lerp(cube.transform.position.z, -6, Time.deltaTime);
+				cube.transform.position = newPosition;
 				if (cube.transform.eulerAngles.z >= 90)
 				{
 					three = true;
@@ -127,10 +125,9 @@ public class cube7 : MonoBehaviour
 			{
 				cube.transform.Rotate(new Vector3(-rotationDeg, 0, 0) * 20);
 				cube.transform.localScale = Vector3.Lerp(cube.transform.localScale, threeDimensions, Time.deltaTime);
-				var lerpX3 = Mathf.Lerp(cube.transform.position.z, -2.482915f, Time.deltaTime);
-				var newPosition3 = cube.transform.position;
-				newPosition3.z = lerpX3;
-				cube.transform.position = newPosition3;
+				var newPosition = cube.transform.position;
+				newPosition.z = Mathf.Lerp(cube.transform.position.z, -2.482915f, Time.deltaTime);
+				cube.transform.position = newPosition;
 				if (cube.transform.eulerAngles.y <= 2)
 				{
 					four = true;
@@ -143,10 +140,9 @@ public class cube7 : MonoBehaviour
 			{
 				cube.transform.Rotate(new Vector3(0, rotationDeg, 0) * 20);
 				cube.transform.localScale = Vector3.Lerp(cube.transform.localScale, fourDimensions, Time.deltaTime);
-				var lerpY2 = Mathf.Lerp(cube.transform.position.z, -6, Time.deltaTime);
-				var newPositionY2 = cube.transform.position;
-				newPositionY2.z = lerpY2;
-				cube.transform.position = newPositionY2;
+				var newPosition = cube.transform.position;
+				newPosition.z = Mathf.Lerp(cube.transform.position.z, -6, Time.deltaTime);
+				cube.transform.position = newPosition;
 				// eulerAngles come back wrapped into the range 0 to 360, and these tests compare
 				// those wrapped values.
 				if (cube.transform.eulerAngles.x <= 270)
@@ -161,10 +157,9 @@ public class cube7 : MonoBehaviour
 			{
 				cube.transform.Rotate(new Vector3(0, 0, rotationDeg) * -20);
 				cube.transform.localScale = Vector3.Lerp(cube.transform.localScale, fiveDimensions, Time.deltaTime);
-				var lerpX5 = Mathf.Lerp(cube.transform.position.z, -2.482915f, Time.deltaTime);
-				var newPosition5 = cube.transform.position;
-				newPosition5.z = lerpX5;
-				cube.transform.position = newPosition5;
+				var newPosition = cube.transform.position;
+				newPosition.z = Mathf.Lerp(cube.transform.position.z, -2.482915f, Time.deltaTime);
+				cube.transform.position = newPosition;
 				if (cube.transform.eulerAngles.y <= 1)
 				{
 					six = true;
@@ -177,10 +172,9 @@ public class cube7 : MonoBehaviour
 			{
 				cube.transform.Rotate(new Vector3(rotationDeg, 0, 0) * 10);
 				cube.transform.localScale = Vector3.Lerp(cube.transform.localScale, sixDimensions, Time.deltaTime);
-				var lerpY6 = Mathf.Lerp(cube.transform.position.z, -5.482915f, Time.deltaTime);
-				var newPositionY6 = cube.transform.position;
-				newPositionY6.z = lerpY6;
-				cube.transform.position = newPositionY6;
+				var newPosition = cube.transform.position;
+				newPosition.z = Mathf.Lerp(cube.transform.position.z, -5.482915f, Time.deltaTime);
+				cube.transform.position = newPosition;
 				if (cube.transform.eulerAngles.x >= 358)
 				{
 					reset = true;

@@ -91,9 +91,8 @@ public class cube9 : MonoBehaviour
 				// Lerp with deltaTime takes about 1.7% of the remaining gap per frame at 60 fps.
 				// The approach is gradual and never exact.
 				cube.transform.localScale = Vector3.Lerp(cube.transform.localScale, oneDimensions, Time.deltaTime);
-				var lerpX = Mathf.Lerp(cube.transform.position.z, -2.482915f, Time.deltaTime);
 				var newPosition = cube.transform.position;
-				newPosition.z = lerpX;
+				newPosition.z = Mathf.Lerp(cube.transform.position.z, -2.482915f, Time.deltaTime);
 				cube.transform.position = newPosition;
 				// At 2 degrees a frame, this takes about 45 frames from identity.
 				if (cube.transform.eulerAngles.y >= 90)
@@ -109,10 +108,9 @@ public class cube9 : MonoBehaviour
 			{
 				cube.transform.Rotate(new Vector3(0, 0, rotationDeg) * 20);
 				cube.transform.localScale = Vector3.Lerp(cube.transform.localScale, twoDimensions, Time.deltaTime);
-				var lerpY = Mathf.Lerp(cube.transform.position.z, -6, Time.deltaTime);
-				var newPositionY = cube.transform.position;
-				newPositionY.z = lerpY;
-				cube.transform.position = newPositionY;
+				var newPosition = cube.transform.position;
+				newPosition.z = Mathf.Lerp(cube.transform.position.z, -6, Time.deltaTime);
+				cube.transform.position = newPosition;
 				if (cube.transform.eulerAngles.z >= 90)
 				{
 					three = true;
@@ -126,10 +124,9 @@ public class cube9 : MonoBehaviour
 			{
 				cube.transform.Rotate(new Vector3(-rotationDeg, 0, 0) * 20);
 				cube.transform.localScale = Vector3.Lerp(cube.transform.localScale, threeDimensions, Time.deltaTime);
-				var lerpX3 = Mathf.Lerp(cube.transform.position.z, -2.482915f, Time.deltaTime);
-				var newPosition3 = cube.transform.position;
-				newPosition3.z = lerpX3;
-				cube.transform.position = newPosition3;
+				var newPosition = cube.transform.position;
+				newPosition.z = Mathf.Lerp(cube.transform.position.z, -2.482915f, Time.deltaTime);
+				cube.transform.position = newPosition;
 				if (cube.transform.eulerAngles.y <= 2)
 				{
 					four = true;
@@ -142,10 +139,9 @@ public class cube9 : MonoBehaviour
 			{
 				cube.transform.Rotate(new Vector3(0, rotationDeg, 0) * 20);
 				cube.transform.localScale = Vector3.Lerp(cube.transform.localScale, fourDimensions, Time.deltaTime);
-				var lerpY2 = Mathf.Lerp(cube.transform.position.z, -6, Time.deltaTime);
-				var newPositionY2 = cube.transform.position;
-				newPositionY2.z = lerpY2;
-				cube.transform.position = newPositionY2;
+				var newPosition = cube.transform.position;
+				newPosition.z = Mathf.Lerp(cube.transform.position.z, -6, Time.deltaTime);
+				cube.transform.position = newPosition;
 				// Compared against eulerAngles wrapped into the range 0 to 360.
 				if (cube.transform.eulerAngles.x <= 270)
 				{
@@ -159,10 +155,9 @@ public class cube9 : MonoBehaviour
 			{
 				cube.transform.Rotate(new Vector3(0, 0, rotationDeg) * -20);
 				cube.transform.localScale = Vector3.Lerp(cube.transform.localScale, fiveDimensions, Time.deltaTime);
-				var lerpX5 = Mathf.Lerp(cube.transform.position.z, -2.482915f, Time.deltaTime);
-				var newPosition5 = cube.transform.position;
-				newPosition5.z = lerpX5;
-				cube.transform.position = newPosition5;
+				var newPosition = cube.transform.position;
+				newPosition.z = Mathf.Lerp(cube.transform.position.z, -2.482915f, Time.deltaTime);
+				cube.transform.position = newPosition;
 				if (cube.transform.eulerAngles.y <= 1)
 				{
 					six = true;
@@ -175,10 +170,9 @@ public class cube9 : MonoBehaviour
 			{
 				cube.transform.Rotate(new Vector3(rotationDeg, 0, 0) * 10);
 				cube.transform.localScale = Vector3.Lerp(cube.transform.localScale, sixDimensions, Time.deltaTime);
-				var lerpY6 = Mathf.Lerp(cube.transform.position.z, -5.482915f, Time.deltaTime);
-				var newPositionY6 = cube.transform.position;
-				newPositionY6.z = lerpY6;
-				cube.transform.position = newPositionY6;
+				var newPosition = cube.transform.position;
+				newPosition.z = Mathf.Lerp(cube.transform.position.z, -5.482915f, Time.deltaTime);
+				cube.transform.position = newPosition;
 				if (cube.transform.eulerAngles.x >= 358)
 				{
 					reset = true;
